@@ -207,7 +207,7 @@ namespace PlaneFury
         private void mnuInstruction_Click(object sender, EventArgs e)
         {
             // Looked up next to the executable, not in the working directory.
-            String InstructionPath = Application.StartupPath + @"\Instructions.txt";
+            String InstructionPath = Path.Combine(Application.StartupPath, "Instructions.txt");
             if (File.Exists(InstructionPath))
             {
                 Process.Start("notepad.exe", InstructionPath); //Opens the Instruction file using notepad
@@ -243,6 +243,32 @@ namespace PlaneFury
             frmOptions options = new frmOptions(); //Declare a variable options of class frmOptions.
             options.ShowDialog(); //Shows the frmOptions dialog.
             options.Dispose(); //Dispose System Resources of the options object.
+        }
+
+        private void tmrTick_Tick(object sender, EventArgs e)
+        {
+            Module1.updateGame(); //Moves the game on by one tick.
+            Invalidate(); //Repaints the display through frmMain_Paint.
+        }
+
+        private void pctDisplay_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!Module1.IsPaused && !Globals.IsPlayerCrashed) //The mouse steers only while the game goes on.
+            {
+                // The pointer's pixels in the picture box are scaled to grid units.
+                Size Units = (Size)Globals.DisplayGridUnits;
+                Globals.Player.Location = new Point(e.X * Units.Width / pctDisplay.ClientSize.Width,
+                    e.Y * Units.Height / pctDisplay.ClientSize.Height);
+            }
+        }
+
+        private void mnuStatistics_Click_1(object sender, EventArgs e) //Shows the figures of the current game.
+        {
+            String Statistics = "Score: " + Globals.Score + "\nHealth: " + Globals.Player.Health;
+            if (Globals.IsPlayingLeveledGame)
+                Statistics += "\nLevels Completed: " + Globals.gLevelsCompleted + "\nTotal Score: " + Globals.gTotalScore +
+                    "\nUpgrade Points: " + Globals.gUpgradePoints;
+            MessageBox.Show(Statistics, "Statistics", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
