@@ -33,6 +33,7 @@ public abstract class GameTest
     /// </summary>
     protected static void closeFormWhenOpen<T>(Action pOpens, Action<T> pWhileOpen = null) where T : Form
     {
+        Exception Failure = null; //Rethrown once the form is closed, so that no error box waits for a click.
         using (Timer Closer = new Timer { Interval = 10 })
         {
             Closer.Tick += (s, e) =>
@@ -41,7 +42,8 @@ public abstract class GameTest
                     if (Open is T)
                     {
                         Closer.Stop();
-                        pWhileOpen?.Invoke((T)Open);
+                        try { pWhileOpen?.Invoke((T)Open); }
+                        catch (Exception x) { Failure = x; }
                         Open.Close();
                         break;
                     }
@@ -49,6 +51,8 @@ public abstract class GameTest
             Closer.Start();
             pOpens();
         }
+        if (Failure != null)
+            throw Failure;
     }
 
     protected static void click(Form pForm, string pButton)
