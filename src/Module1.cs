@@ -369,11 +369,15 @@ public static class Module1
                 Enemy.BulletDamage = Globals.DisplayUnit / 20;
                 Enemy.BulletSpeed = Globals.DisplayUnit / 4;
                 Enemy.RateOfFire = 24;
-                Enemy.Location = new Point(Units.Width + Globals.DisplayUnit / 2,
-                    Globals.DisplayUnit / 2 + rand() % (Units.Height - Globals.DisplayUnit));
+                Enemy.Location = enteringFromRight();
                 Globals.NumberEnemies++;
                 return;
             }
+    }
+
+    private static Point enteringFromRight() //Just past the right edge, at a random height on the display.
+    {
+        return new Point(Units.Width + Globals.DisplayUnit / 2, Globals.DisplayUnit / 2 + rand() % (Units.Height - Globals.DisplayUnit));
     }
 
     private static void moveEnemy(Plane pEnemy)
@@ -442,8 +446,7 @@ public static class Module1
             if (Item.RemainingFrame <= 0)
             {
                 Globals.PickupItem = new Pickup();
-                Globals.PickupItem.Location = new Point(Units.Width + Globals.DisplayUnit / 2,
-                    Globals.DisplayUnit / 2 + rand() % (Units.Height - Globals.DisplayUnit));
+                Globals.PickupItem.Location = enteringFromRight();
                 Globals.PickupItem.Enabled = true;
             }
             return;
