@@ -104,9 +104,10 @@ public static class Module1
             drawBullets(g, Brush, Globals.Player, Globals.cPlayer);
             foreach (Plane Enemy in Globals.Enemies)
             {
+                Color Colour = enemyColour(Enemy);
                 if (Enemy.Health > 0)
-                    drawPlane(g, Brush, Enemy, enemyColour(Enemy), -1);
-                drawBullets(g, Brush, Enemy, enemyColour(Enemy));
+                    drawPlane(g, Brush, Enemy, Colour, -1);
+                drawBullets(g, Brush, Enemy, Colour);
                 if (Enemy.ExplosionFrame > 0) //The explosion fades as it counts down.
                 {
                     Brush.Color = Color.FromArgb(255 * Enemy.ExplosionFrame / ExplosionFrames, Globals.cMisc);
