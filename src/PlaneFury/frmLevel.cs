@@ -489,10 +489,9 @@ namespace PlaneFury
 
 		private void bttSave_Click(object sender, System.EventArgs e)
 		{
-			dlgSave.ShowDialog();
-			// A cancelled dialog leaves FileName as it was, so once a file has been picked, a
-			// later cancel saves to that file again.
-			if (dlgSave.FileName != "")
+			DialogResult Chosen = dlgSave.ShowDialog();
+			// A cancelled dialog leaves FileName as it was, so only Save writes the file.
+			if (Chosen == DialogResult.OK && dlgSave.FileName != "")
 			{
 				Globals.GameFilePath = dlgSave.FileName;
 				Module1.saveLeveledGame();

@@ -190,10 +190,9 @@ namespace PlaneFury
 
         private void mnuOpenLeveled_Click(object sender, EventArgs e)
         {
-            dlgOpen.ShowDialog(); //Prompts the user to search the file
-            // FileName is the only check, and a cancelled dialog can still keep a previously
-            // chosen name, which would then be reopened.
-            if (dlgOpen.FileName != "") //if the FileName is not empty
+            DialogResult Chosen = dlgOpen.ShowDialog(); //Prompts the user to search the file
+            // Only Open counts: a cancelled dialog can still keep a previously chosen name.
+            if (Chosen == DialogResult.OK && dlgOpen.FileName != "") //if a file was chosen and the FileName is not empty
             {
                 Globals.GameFilePath = dlgOpen.FileName; //Save that path to Globals.GameFilePath
                 Module1.openLeveledGame(); //Open the saved game.

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using PlaneFury;
 using Xunit;
 
@@ -45,6 +47,23 @@ public class LevelledTests : GameTest
             Globals.gMaxHealth, Globals.gRegenerateHealth });
         Assert.Equal(428, Globals.Player.BulletDamage); //The level starts with the opened upgrades.
         Assert.Equal(800, Globals.Player.Health);
+    }
+
+    [Fact]
+    public void CancelledOpenDialogOpensNoGame()
+    {
+        string Path = System.IO.Path.GetTempFileName();
+        File.WriteAllLines(Path, new[] { "3", "450", "120", "700", "428", "2", "800", "1" });
+        using (frmMain Main = new frmMain())
+        {
+            BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((OpenFileDialog)typeof(frmMain).GetField("dlgOpen", Private).GetValue(Main)).FileName = Path; //Chosen at an earlier Open.
+            ToolStripMenuItem Open = (ToolStripMenuItem)typeof(frmMain).GetField("mnuOpenLeveled", Private).GetValue(Main);
+            closeFormWhenOpen<frmLevel>(() => closeFormWhenOpen<Form>(Open.PerformClick)); //Game > Open Levelled, then Cancel.
+        }
+        File.Delete(Path);
+        Assert.Equal(0, Globals.gLevelsCompleted);
+        Assert.Equal("", Globals.GameFilePath);
     }
 
     [Fact]
