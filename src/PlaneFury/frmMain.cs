@@ -25,7 +25,7 @@ namespace PlaneFury
             // The instance is discarded; only the constructor's side effect of filling
             // Globals.Player, Enemies and PickupItem matters, and later calls depend on those
             // being non-null.
-            Globals Start = new Globals(); //We make a dummy object which calls the constructor for the Globals class
+            new Globals(); //We make a dummy object which calls the constructor for the Globals class
             Module1.intialiseStars(); //Creates the stars in the background.
             // An empty path means no saved game was recorded, so levelled mode is not restored.
             if (Globals.GameFilePath != "") //Opens the game file path saved when the player exited last time.
@@ -56,14 +56,11 @@ namespace PlaneFury
                 Module1.IsPaused = !Module1.IsPaused;
                 if (Module1.IsPaused) //Pause flag is turn ON, now save the current cursor position.
                 {
-                    Cursor Current = this.Cursor;
-                    // Cursor.Position is static and in screen coordinates; the local Current is
-                    // not used.
+                    // Cursor.Position is static and in screen coordinates.
                     Module1.tempCurrent = Cursor.Position;
                 }
                 else //Pause flag is turn OFF, now restore the saved cursor position.
                 {
-                    Cursor Current = this.Cursor;
                     // Restoring the saved screen position keeps the mouse-steered aircraft where
                     // it was when paused.
                     Cursor.Position = Module1.tempCurrent;
@@ -102,12 +99,10 @@ namespace PlaneFury
                         Module1.IsPaused = !Module1.IsPaused;
                         if (Module1.IsPaused) //Pause flag is turn ON, now save the current cursor position.
                         {
-                            Cursor Current = this.Cursor;
                             Module1.tempCurrent = Cursor.Position;
                         }
                         else //Pause flag is turn OFF, now restore the saved cursor position.
                         {
-                            Cursor Current = this.Cursor;
                             Cursor.Position = Module1.tempCurrent;
                         }
                     }
