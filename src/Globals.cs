@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 
 /// <summary>
@@ -22,24 +21,18 @@ public class Globals
     public static Plane Player; //Player Type variable Player
     public static Plane[] Enemies; //Type Plane Array Enemies.
     public static Pickup PickupItem; //Object of the class Pickup.
-    /// <summary>
-    /// Boxed as ValueType, so each element must be cast back to its real type when read.
-    /// </summary>
-    public static ValueType[] StarLocations = new ValueType[100]; //Array containing stars position.
+    public static Point[] StarLocations = new Point[100]; //Array containing stars position.
     public static int[] StarAlpha = new int[100]; //Array containing stars transparency value.
     public static int ScrollingSpeed = 300; //Standard Scroll Speed of the display.
     public static int PlaneSpeed = 300; //Standard Plane Speed.
     public static int MaxHealth = 1000; //Standard Max Health of the Plane. 
     public static int NumberEnemies = 0; //Number of enemies currently on the display.
-    /// <summary>
-    /// Stored boxed; cast to Size before reading Width or Height.
-    /// </summary>
-    public static ValueType DisplayGrid = new Size(16, 12); //The size of the display is determined using the ratio of 16:12 * 10^3. 
+    public static Size DisplayGrid = new Size(16, 12); //The size of the display is determined using the ratio of 16:12 * 10^3. 
     /// <summary>
     /// Each side is the grid count times DisplayUnit, 16 × 1000 and 12 × 1000, so changing
     /// DisplayUnit requires changing this too.
     /// </summary>
-    public static ValueType DisplayGridUnits = new Size(16000, 12000); //Thus the display was first separated to the small grids, each grid BeingDisplayGridX (pixels) wide and BeingDisplayGridY (pixels) high.
+    public static Size DisplayGridUnits = new Size(16000, 12000); //Thus the display was first separated to the small grids, each grid BeingDisplayGridX (pixels) wide and BeingDisplayGridY (pixels) high.
     /// <summary>
     /// Plane and Pickup sizes, bullet offsets and speed steps are all fractions of this value, so
     /// changing it rescales them.

@@ -33,7 +33,7 @@ public static class Module1
 
     private static uint Seed = 1; //State of the random generator.
 
-    private static Size Units { get { return (Size)Globals.DisplayGridUnits; } } //The display in grid units.
+    private static Size Units { get { return Globals.DisplayGridUnits; } } //The display in grid units.
 
     public static int rand() //The next random number, 0 to 32767, as the C runtime's rand gives it.
     {
@@ -93,7 +93,7 @@ public static class Module1
             g.Clear(Globals.cBackground);
             for (int i = 0; i < Globals.StarLocations.Length; i++) //Stars are at least a pixel, whatever the size.
             {
-                Point Star = (Point)Globals.StarLocations[i];
+                Point Star = Globals.StarLocations[i];
                 Brush.Color = Color.FromArgb(Globals.StarAlpha[i], Globals.cMisc);
                 g.FillRectangle(Brush, Star.X * ScaleX, Star.Y * ScaleY, 2, 2);
             }
@@ -291,7 +291,7 @@ public static class Module1
             return;
         for (int i = 0; i < Globals.StarLocations.Length; i++) //The stars drift left and wrap round.
         {
-            Point Star = (Point)Globals.StarLocations[i];
+            Point Star = Globals.StarLocations[i];
             Star.X -= Globals.ScrollingSpeed;
             if (Star.X < 0)
                 Star = new Point(Star.X + Units.Width, rand() % Units.Height);

@@ -250,9 +250,8 @@ namespace PlaneFury
             if (!Module1.IsPaused && !Globals.IsPlayerCrashed) //The mouse steers only while the game goes on.
             {
                 // The pointer's pixels in the picture box are scaled to grid units.
-                Size Units = (Size)Globals.DisplayGridUnits;
-                Globals.Player.Location = new Point(e.X * Units.Width / pctDisplay.ClientSize.Width,
-                    e.Y * Units.Height / pctDisplay.ClientSize.Height);
+                Globals.Player.Location = new Point(e.X * Globals.DisplayGridUnits.Width / pctDisplay.ClientSize.Width,
+                    e.Y * Globals.DisplayGridUnits.Height / pctDisplay.ClientSize.Height);
             }
         }
 

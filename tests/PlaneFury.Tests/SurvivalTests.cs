@@ -119,10 +119,10 @@ public class SurvivalTests : GameTest
         Globals.PickupItem.Location = new Point(12000, 9000);
         Module1.KeyRight = Module1.IsFired = true;
         Module1.IsPaused = true;
-        Point Star = (Point)Globals.StarLocations[0], Player = Globals.Player.Location;
+        Point Star = Globals.StarLocations[0], Player = Globals.Player.Location;
 
         Module1.updateGame();
-        Assert.Equal(Star, (Point)Globals.StarLocations[0]);
+        Assert.Equal(Star, Globals.StarLocations[0]);
         Assert.Equal(Player, Globals.Player.Location);
         Assert.Equal(new Point(9000, 3000), Enemy.Location);
         Assert.Equal(new Point(4000, Player.Y), Globals.Player.Bullets[0].Location);
@@ -130,7 +130,7 @@ public class SurvivalTests : GameTest
 
         Module1.IsPaused = false; //Unpaused, all of them move again.
         Module1.updateGame();
-        Assert.NotEqual(Star, (Point)Globals.StarLocations[0]);
+        Assert.NotEqual(Star, Globals.StarLocations[0]);
         Assert.NotEqual(Player, Globals.Player.Location);
         Assert.NotEqual(new Point(9000, 3000), Enemy.Location);
         Assert.NotEqual(new Point(12000, 9000), Globals.PickupItem.Location);
