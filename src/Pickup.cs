@@ -41,7 +41,7 @@ public class Pickup
                 if (Globals.IsPlayingLeveledGame) //If the player is playing a leveled game, he/she will get back his/her max upgraded health.
                     Globals.Player.Health = Globals.gMaxHealth;
                 else //If the player is not playing a leveled game, he/she will get back its base health , no matter how many times he/she might have died.
-                    Globals.Player.Health = 1000;
+                    Globals.Player.Health = Globals.MaxHealth;
                 break;
             case 1: //1 means, the player's bullets will get faster.
                 // Speed rises by a tenth of a unit, 100, so from the base 500 five pickups reach
