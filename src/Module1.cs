@@ -33,8 +33,6 @@ public static class Module1
 
     private static uint Seed = 1; //State of the random generator.
 
-    private static Size Units { get { return Globals.DisplayGridUnits; } } //The display in grid units.
-
     public static int rand() //The next random number, 0 to 32767, as the C runtime's rand gives it.
     {
         Seed = Seed * 214013 + 2531011;
@@ -58,7 +56,7 @@ public static class Module1
     {
         for (int i = 0; i < Globals.StarLocations.Length; i++)
         {
-            Globals.StarLocations[i] = new Point(rand() % Units.Width, rand() % Units.Height);
+            Globals.StarLocations[i] = new Point(rand() % Globals.DisplayGridUnits.Width, rand() % Globals.DisplayGridUnits.Height);
             Globals.StarAlpha[i] = 64 + rand() % 192;
         }
     }
@@ -85,8 +83,8 @@ public static class Module1
         Size Wanted = new Size(Math.Max(pSize.Width, 1), Math.Max(pSize.Height, 1)); //A minimised window still gets a picture.
         if (Globals.Canvas == null || Globals.Canvas.Size != Wanted)
             Globals.Canvas = new Bitmap(Wanted.Width, Wanted.Height);
-        float ScaleX = (float)Wanted.Width / Units.Width;
-        float ScaleY = (float)Wanted.Height / Units.Height;
+        float ScaleX = (float)Wanted.Width / Globals.DisplayGridUnits.Width;
+        float ScaleY = (float)Wanted.Height / Globals.DisplayGridUnits.Height;
         using (Graphics g = Graphics.FromImage(Globals.Canvas))
         using (SolidBrush Brush = new SolidBrush(Globals.cMisc))
         {
@@ -164,7 +162,7 @@ public static class Module1
     public static void clearCurrentGame() //No score, the player at its start, and nothing else on the display.
     {
         Globals.Score = 0;
-        Globals.Player.Location = new Point(Globals.DisplayUnit * 2, Units.Height / 2);
+        Globals.Player.Location = new Point(Globals.DisplayUnit * 2, Globals.DisplayGridUnits.Height / 2);
         clearBullets(Globals.Player);
         foreach (Plane Enemy in Globals.Enemies)
         {
@@ -294,7 +292,7 @@ public static class Module1
             Point Star = Globals.StarLocations[i];
             Star.X -= Globals.ScrollingSpeed;
             if (Star.X < 0)
-                Star = new Point(Star.X + Units.Width, rand() % Units.Height);
+                Star = new Point(Star.X + Globals.DisplayGridUnits.Width, rand() % Globals.DisplayGridUnits.Height);
             Globals.StarLocations[i] = Star;
         }
         if (IsLevelFormOpen || Globals.IsPlayerCrashed || Globals.Player.Health <= 0) //No game is going on.
@@ -337,8 +335,8 @@ public static class Module1
         if (KeyAbove) At.Y -= Globals.PlaneSpeed;
         if (KeyBelow) At.Y += Globals.PlaneSpeed;
         int Half = Globals.DisplayUnit / 2; //The whole plane stays on the display.
-        At.X = Math.Max(Half, Math.Min(Units.Width - Half, At.X));
-        At.Y = Math.Max(Half, Math.Min(Units.Height - Half, At.Y));
+        At.X = Math.Max(Half, Math.Min(Globals.DisplayGridUnits.Width - Half, At.X));
+        At.Y = Math.Max(Half, Math.Min(Globals.DisplayGridUnits.Height - Half, At.Y));
         Globals.Player.Location = At;
         if (IsFired)
             Globals.Player.Fire();
@@ -351,7 +349,7 @@ public static class Module1
             if (Shot.IsFired)
             {
                 Shot.Location.X += pDirection * pPlane.BulletSpeed;
-                if (!Shot.IsInside(new Rectangle(Point.Empty, Units)))
+                if (!Shot.IsInside(new Rectangle(Point.Empty, Globals.DisplayGridUnits)))
                     Shot.IsFired = false;
             }
     }
@@ -378,7 +376,7 @@ public static class Module1
 
     private static Point enteringFromRight() //Just past the right edge, at a random height on the display.
     {
-        return new Point(Units.Width + Globals.DisplayUnit / 2, Globals.DisplayUnit / 2 + rand() % (Units.Height - Globals.DisplayUnit));
+        return new Point(Globals.DisplayGridUnits.Width + Globals.DisplayUnit / 2, Globals.DisplayUnit / 2 + rand() % (Globals.DisplayGridUnits.Height - Globals.DisplayUnit));
     }
 
     private static void moveEnemy(Plane pEnemy)
